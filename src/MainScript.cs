@@ -293,35 +293,35 @@ public class MainScript : MonoBehaviour {
                 // The flag is set before the report, whatever its result, so each achievement is
                 // sent at most once.
                 PlayerPrefs.SetInt("Un1", 1);
-                Social.ReportProgress("YOUR_ACHIEVEMENT_ID_1", 100.0f, (bool success) => {
+                Social.ReportProgress(GPGIds.achievement_play_10_games, 100.0f, (bool success) => {
 
                 });
             }
             if (PlayerPrefs.GetInt("Un2") == 0 && PlayerPrefs.GetInt("SoLanPlay") > 100)
             {
                 PlayerPrefs.SetInt("Un2", 1);
-                Social.ReportProgress("YOUR_ACHIEVEMENT_ID_2", 100.0f, (bool success) => {
+                Social.ReportProgress(GPGIds.achievement_play_100_games, 100.0f, (bool success) => {
 
                 });
             }
             if (PlayerPrefs.GetInt("Un3") == 0 && PlayerPrefs.GetInt("SoLanPlay") > 200)
             {
                 PlayerPrefs.SetInt("Un3", 1);
-                Social.ReportProgress("YOUR_ACHIEVEMENT_ID_3", 100.0f, (bool success) => {
+                Social.ReportProgress(GPGIds.achievement_play_200_games, 100.0f, (bool success) => {
 
                 });
             }
             if (PlayerPrefs.GetInt("Un4") == 0 && PlayerPrefs.GetInt("SoLanPlay") > 300)
             {
                 PlayerPrefs.SetInt("Un4", 1);
-                Social.ReportProgress("YOUR_ACHIEVEMENT_ID_4", 100.0f, (bool success) => {
+                Social.ReportProgress(GPGIds.achievement_play_300_games, 100.0f, (bool success) => {
 
                 });
             }
             if (PlayerPrefs.GetInt("Un5") == 0 && PlayerPrefs.GetInt("SoLanPlay") > 500)
             {
                 PlayerPrefs.SetInt("Un5", 1);
-                Social.ReportProgress("YOUR_ACHIEVEMENT_ID_5", 100.0f, (bool success) => {
+                Social.ReportProgress(GPGIds.achievement_play_500_games, 100.0f, (bool success) => {
 
                 });
             }
@@ -1454,9 +1454,9 @@ public class MainScript : MonoBehaviour {
 		}
 
 		if (DaLogin == true) {
-			Social.ReportScore(PlayerPrefs.GetInt ("HighScoreEasy"), "YOUR_LEADERBOARD_ID_EASY", (bool success) => {
+			Social.ReportScore(PlayerPrefs.GetInt ("HighScoreEasy"), GPGIds.leaderboard_easy_mode_jb, (bool success) => {
 			});
-			Social.ReportScore(PlayerPrefs.GetInt ("HighScoreHard"), "YOUR_LEADERBOARD_ID_HARD", (bool success) => {
+			Social.ReportScore(PlayerPrefs.GetInt ("HighScoreHard"), GPGIds.leaderboard_hard_mode_jb, (bool success) => {
 			});
 			Social.ShowLeaderboardUI();
 		}
