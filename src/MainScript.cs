@@ -593,8 +593,12 @@ public class MainScript : MonoBehaviour {
             else
             {
 				
-                // Setting KetThuc here makes further taps do nothing.
+                // Setting KetThuc here makes further taps do nothing. Clearing KTPhim1 and
+                // KTChuyenMau stops Update from failing the game again when the second-tap window
+                // expires, or from moving the grid and finishing the song after this wrong tap.
                 KetThuc = true;
+                KTPhim1 = false;
+                KTChuyenMau = false;
                 BDDemBlink = Time.time;
                 // The wrongly tapped tile blinks between red and white.
                 MauBiBlink = WhiteS;
@@ -645,6 +649,8 @@ public class MainScript : MonoBehaviour {
             else
             {
                 KetThuc = true;
+                KTPhim1 = false;
+                KTChuyenMau = false;
                 BDDemBlink = Time.time;
                 MauBiBlink = WhiteS;
                 ButtonBiBlink = "Button6";
@@ -695,6 +701,8 @@ public class MainScript : MonoBehaviour {
             else
             {
                 KetThuc = true;
+                KTPhim1 = false;
+                KTChuyenMau = false;
                 BDDemBlink = Time.time;
                 MauBiBlink = WhiteS;
                 ButtonBiBlink = "Button7";
@@ -744,6 +752,8 @@ public class MainScript : MonoBehaviour {
             else
             {
                 KetThuc = true;
+                KTPhim1 = false;
+                KTChuyenMau = false;
                 BDDemBlink = Time.time;
                 MauBiBlink = WhiteS;
                 ButtonBiBlink = "Button8";

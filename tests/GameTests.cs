@@ -137,7 +137,7 @@ public class GameTests
             Assert.Contains(blinks, tiles => tiles.Contains("RedS"));
             Assert.DoesNotContain("CanvasGO", Program.Shown());
             Run("wait 1");
-            Assert.Equal("CanvasGO", Program.Shown());
+            Assert.Equal(("CanvasGO", 0), (Program.Shown(), Game.BienChay)); // the row cleared just before stays put
         }
 
         Launch();
@@ -146,6 +146,15 @@ public class GameTests
         Run("Button" + Black(5)[0] + "Click", "wait 0.2");
         Assert.True(Game.KetThuc);
         Assert.Equal(300 / 218 + "%", Program.TextOf("ScoreGO"));
+
+        // A white tap between the two taps of a two-tile row ends the game once, not again when the window expires.
+        Launch();
+        Run("EasyClick");
+        for (int row = 0; row < 3; row++) ClearRow();
+        int white = Enumerable.Range(5, 4).First(i => Program.Tile(i) == "WhiteS");
+        output.GetStringBuilder().Clear();
+        Run("Button" + Black(5)[0] + "Click", "Button" + white + "Click", "wait 0.2");
+        Assert.Equal(1, output.ToString().Split("sound: fail").Length - 1);
     }
 
     [Fact]
