@@ -187,8 +187,8 @@ public class MainScript : MonoBehaviour {
             DoDaiMin = Bai7.Length;
         }
 
-        // -1 is SleepTimeout.NeverSleep, so the screen stays on during play.
-        Screen.sleepTimeout = -1;
+        // The screen stays on during play.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
         // Every stored key gets a default on first run, so later GetInt calls read known values.
         if(PlayerPrefs.HasKey("PlayGame") == false)
