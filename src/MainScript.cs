@@ -383,22 +383,20 @@ public class MainScript : MonoBehaviour {
         Au = GetComponents<AudioSource>();
         int ngfn;
 
-        int SZ;
 		// The first three rows always have one black tile: Button6 for row 0, and one random tile
 		// in each of the next two rows. This is why Init forces MotHai[0..2] to 1.
-		SZ = 6;
-        gox = GameObject.Find("Button" + SZ.ToString());
+        gox = GameObject.Find("Button6");
         imx = gox.GetComponent<Image>();
         imx.sprite = BlackS;
 
         // Integer Random.Range excludes the max, so this picks 9 to 12.
-        ngfn = (int)Random.Range(9, 13);
+        ngfn = Random.Range(9, 13);
         gox = GameObject.Find("Button" + ngfn.ToString());
         imx = gox.GetComponent<Image>();
         imx.sprite = BlackS;
 
 
-        ngfn = (int)Random.Range(13, 17);
+        ngfn = Random.Range(13, 17);
         gox = GameObject.Find("Button" + ngfn.ToString());
         imx = gox.GetComponent<Image>();
         imx.sprite = BlackS;
@@ -818,7 +816,7 @@ public class MainScript : MonoBehaviour {
                 Image imtx = bltx.GetComponent<Image>();
                 // Picks 0, 1 or 2. Each layout puts the two black tiles in non-adjacent columns: 1
                 // and 3, 1 and 4, or 2 and 4.
-                ddd = (int)Random.Range(0, 3);
+                ddd = Random.Range(0, 3);
                 if (ddd == 0)
                 {
                     imt.sprite = BlackS;
@@ -845,7 +843,7 @@ public class MainScript : MonoBehaviour {
             {
                 int ngfn;
                 // Picks 13 to 16, with the max excluded.
-                ngfn = (int)Random.Range(13, 17);
+                ngfn = Random.Range(13, 17);
                 gox = GameObject.Find("Button" + ngfn.ToString());
                 imx = gox.GetComponent<Image>();
                 imx.sprite = BlackS;
@@ -955,7 +953,7 @@ public class MainScript : MonoBehaviour {
         Text xw;
         xw = ScoreGO.GetComponent<Text>();
 
-        xw.text = ((int)(100 * BienChay / DoDaiBai)).ToString() + "%";
+        xw.text = (100 * BienChay / DoDaiBai).ToString() + "%";
 
         Au[10].Play();
         Au[30].Play();
