@@ -381,7 +381,7 @@ public class MainScript : MonoBehaviour {
         // notes PlayPiano uses, and 61 to 64 are click, finish, fail and high-score. At least 65
         // are needed.
         Au = GetComponents<AudioSource>();
-        int ngfn;
+        int buttonNumber;
 
 		// The first three rows always have one black tile: Button6 for row 0, and one random tile
 		// in each of the next two rows. This is why Init forces MotHai[0..2] to 1.
@@ -390,14 +390,14 @@ public class MainScript : MonoBehaviour {
         imx.sprite = BlackS;
 
         // Integer Random.Range excludes the max, so this picks 9 to 12.
-        ngfn = Random.Range(9, 13);
-        gox = GameObject.Find("Button" + ngfn.ToString());
+        buttonNumber = Random.Range(9, 13);
+        gox = GameObject.Find("Button" + buttonNumber.ToString());
         imx = gox.GetComponent<Image>();
         imx.sprite = BlackS;
 
 
-        ngfn = Random.Range(13, 17);
-        gox = GameObject.Find("Button" + ngfn.ToString());
+        buttonNumber = Random.Range(13, 17);
+        gox = GameObject.Find("Button" + buttonNumber.ToString());
         imx = gox.GetComponent<Image>();
         imx.sprite = BlackS;
 
@@ -805,52 +805,52 @@ public class MainScript : MonoBehaviour {
         {
             if (MotHai[BienChay + 2] == 2)
             {
-                int ddd;
-                GameObject blt = GameObject.Find("Button13");
-                GameObject blx = GameObject.Find("Button14");
-                GameObject bly = GameObject.Find("Button15");
-                GameObject bltx = GameObject.Find("Button16");
-                Image imt = blt.GetComponent<Image>();
-                Image imx = blx.GetComponent<Image>();
-                Image imy = bly.GetComponent<Image>();
-                Image imtx = bltx.GetComponent<Image>();
+                int layout;
+                GameObject button13 = GameObject.Find("Button13");
+                GameObject button14 = GameObject.Find("Button14");
+                GameObject button15 = GameObject.Find("Button15");
+                GameObject button16 = GameObject.Find("Button16");
+                Image image13 = button13.GetComponent<Image>();
+                Image image14 = button14.GetComponent<Image>();
+                Image image15 = button15.GetComponent<Image>();
+                Image image16 = button16.GetComponent<Image>();
                 // Picks 0, 1 or 2. Each layout puts the two black tiles in non-adjacent columns: 1
                 // and 3, 1 and 4, or 2 and 4.
-                ddd = Random.Range(0, 3);
-                if (ddd == 0)
+                layout = Random.Range(0, 3);
+                if (layout == 0)
                 {
-                    imt.sprite = BlackS;
-                    imx.sprite = WhiteS;
-                    imy.sprite = BlackS;
-                    imtx.sprite = WhiteS;
+                    image13.sprite = BlackS;
+                    image14.sprite = WhiteS;
+                    image15.sprite = BlackS;
+                    image16.sprite = WhiteS;
                 }
-                else if (ddd == 1)
+                else if (layout == 1)
                 {
-                    imt.sprite = BlackS;
-                    imx.sprite = WhiteS;
-                    imy.sprite = WhiteS;
-                    imtx.sprite = BlackS;
+                    image13.sprite = BlackS;
+                    image14.sprite = WhiteS;
+                    image15.sprite = WhiteS;
+                    image16.sprite = BlackS;
                 }
-                else if (ddd == 2)
+                else if (layout == 2)
                 {
-                    imt.sprite = WhiteS;
-                    imx.sprite = BlackS;
-                    imy.sprite = WhiteS;
-                    imtx.sprite = BlackS;
+                    image13.sprite = WhiteS;
+                    image14.sprite = BlackS;
+                    image15.sprite = WhiteS;
+                    image16.sprite = BlackS;
                 }
             }
             else
             {
-                int ngfn;
+                int buttonNumber;
                 // Picks 13 to 16, with the max excluded.
-                ngfn = Random.Range(13, 17);
-                gox = GameObject.Find("Button" + ngfn.ToString());
+                buttonNumber = Random.Range(13, 17);
+                gox = GameObject.Find("Button" + buttonNumber.ToString());
                 imx = gox.GetComponent<Image>();
                 imx.sprite = BlackS;
 
                 for (int i = 13; i < 17; i++)
                 {
-                    if (i != ngfn)
+                    if (i != buttonNumber)
                     {
                         GameObject bg = GameObject.Find("Button" + i.ToString());
                         Image im = bg.GetComponent<Image>();
@@ -950,21 +950,21 @@ public class MainScript : MonoBehaviour {
     /// </summary>
     private void PlayFail()
     {
-        Text xw;
-        xw = ScoreGO.GetComponent<Text>();
+        Text scoreText;
+        scoreText = ScoreGO.GetComponent<Text>();
 
-        xw.text = (100 * BienChay / DoDaiBai).ToString() + "%";
+        scoreText.text = (100 * BienChay / DoDaiBai).ToString() + "%";
 
         Au[10].Play();
         Au[30].Play();
         Au[20].Play();
     }
 
-    private void BlinkB(string BtBl, Sprite Colo)
+    private void BlinkB(string buttonName, Sprite otherSprite)
     {
-        // Switches the named tile between red and Colo every 0.1 seconds of Time.time, showing red
-        // on odd tenths.
-        bti = GameObject.Find(BtBl);
+        // Switches the named tile between red and otherSprite every 0.1 seconds of Time.time,
+        // showing red on odd tenths.
+        bti = GameObject.Find(buttonName);
         imi = bti.GetComponent<Image>();
         if ((int)(Time.time * 10) % 2 == 1)
         {
@@ -972,7 +972,7 @@ public class MainScript : MonoBehaviour {
         }
         else
         {
-            imi.sprite = Colo;
+            imi.sprite = otherSprite;
         }
     }
 
