@@ -591,12 +591,9 @@ public class MainScript : MonoBehaviour {
             else
             {
 				
-                // Setting KetThuc here makes further taps do nothing. Clearing KTPhim1 and
-                // KTChuyenMau stops Update from failing the game again when the second-tap window
-                // expires, or from moving the grid and finishing the song after this wrong tap.
+                // Setting KetThuc here makes further taps do nothing, and Update drops a pending
+                // row move or second-tap window.
                 KetThuc = true;
-                KTPhim1 = false;
-                KTChuyenMau = false;
                 BDDemBlink = Time.time;
                 // The wrongly tapped tile blinks between red and white.
                 MauBiBlink = WhiteS;
@@ -647,8 +644,6 @@ public class MainScript : MonoBehaviour {
             else
             {
                 KetThuc = true;
-                KTPhim1 = false;
-                KTChuyenMau = false;
                 BDDemBlink = Time.time;
                 MauBiBlink = WhiteS;
                 ButtonBiBlink = "Button6";
@@ -699,8 +694,6 @@ public class MainScript : MonoBehaviour {
             else
             {
                 KetThuc = true;
-                KTPhim1 = false;
-                KTChuyenMau = false;
                 BDDemBlink = Time.time;
                 MauBiBlink = WhiteS;
                 ButtonBiBlink = "Button7";
@@ -750,8 +743,6 @@ public class MainScript : MonoBehaviour {
             else
             {
                 KetThuc = true;
-                KTPhim1 = false;
-                KTChuyenMau = false;
                 BDDemBlink = Time.time;
                 MauBiBlink = WhiteS;
                 ButtonBiBlink = "Button8";
@@ -1006,7 +997,7 @@ public class MainScript : MonoBehaviour {
             // divisor.
             CS = TongTG / DoDaiBai * 1000 / (1 + 0.1f * DoDaiBai / DoDaiMin);
         }
-        if (KTChuyenMau == true)
+        if (KTChuyenMau == true && KetThuc == false)
         {
             if (Time.time - TGChuyenMau > 0.05f)
             {
@@ -1039,7 +1030,7 @@ public class MainScript : MonoBehaviour {
             }
         }
         // The second-tap window has expired, so any black tile still in the active row is a miss.
-        if (KTPhim1 == true)
+        if (KTPhim1 == true && KetThuc == false)
         {
             if (Time.time - TGPhim1 > TGGiuaHaiPhim)
             {
